@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class SetColorR3 : setColor
+{
+    public static float ValeurR; //Value of R3 in ohms
+
+    protected override float Valeur()
+    {
+        return ValeurR;
+    }
+}
