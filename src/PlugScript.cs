@@ -359,20 +359,20 @@ public class PlugScript : MonoBehaviour
 
     public void setFlowIntensities()
     {
-        SetGeneralIntensity general = SetGeneralIntensity.getInstance();
+        SetIntensity012 general = SetIntensity012.getInstance();
         if (general != null)
         {
             // Each flow target is optional; a missing singleton is skipped.
             general.setIntensity(GetI_Stage1());
         }
 
-        SetR2Intensity r2 = SetR2Intensity.getInstance();
+        SetIntensity2 r2 = SetIntensity2.getInstance();
         if (r2 != null)
         {
             r2.setIntensity(GetI1_Stage1());
         }
 
-        SetR3Intensity r3 = SetR3Intensity.getInstance();
+        SetIntensity3 r3 = SetIntensity3.getInstance();
         if (r3 != null)
         {
             r3.setIntensity(GetI2_Stage1());
