@@ -7,8 +7,6 @@ public class DisplayTarget : MonoBehaviour
     void Update()
     {
 
-        // Substring(0, 5) throws when voud formats to fewer than five characters, such as a whole
-        // number like "2".
-        Target.text = "Target Voltage = " + ChangementValeur.voud.ToString().Substring(0, 5) + "V";
+        Target.text = "Target Voltage = " + ChangementValeur.voud.ToString("0.000") + "V";
     }
 }

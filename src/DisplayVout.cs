@@ -10,8 +10,7 @@ public class DisplayVout : MonoBehaviour
     {
         if (PlugScript.activate)
         {
-        // Substring(0, 5) throws if voutFind formats to fewer than five characters.
-        Vout.text = "Vout = \n"+ PlugScript.voutFind.ToString().Substring(0, 5) + "V";
+        Vout.text = "Vout = \n"+ PlugScript.voutFind.ToString("0.000") + "V";
         }
         else
         {
