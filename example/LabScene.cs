@@ -140,7 +140,7 @@ public class LabScene
 
     public void Send(string message)
     {
-        foreach (GameObject obj in Objects.ToArray())
+        foreach (GameObject obj in Objects)
         {
             obj.SendMessage(message);
         }
@@ -156,8 +156,9 @@ public class LabScene
     {
         GameObject resistor = GameObject.FindGameObjectWithTag(tag);
         resistor.GetComponent<VRTK_InteractableObject>().Grab();
-        Board.SendMessage("OnTriggerEnter", resistor.GetComponent<Collider>());
-        Plug.SendMessage("OnTriggerEnter", resistor.GetComponent<Collider>());
+        Collider collider = resistor.GetComponent<Collider>();
+        Board.SendMessage("OnTriggerEnter", collider);
+        Plug.SendMessage("OnTriggerEnter", collider);
     }
 
     /// <summary>The hand grabs the resistor again and pulls it out of the board.</summary>

@@ -5,15 +5,9 @@ using System;
 LabScene scene = new LabScene();
 foreach (string tag in args.Length > 0 ? args : LabScene.ResistorTags)
 {
-    if (Array.IndexOf(LabScene.ResistorTags, tag) < 0)
-    {
-        Console.WriteLine("Unknown resistor " + tag + "; the tags are " + string.Join(", ", LabScene.ResistorTags));
-        return 1;
-    }
     Console.WriteLine("== " + tag + " plugged in");
     scene.PlugIn(tag);
     scene.Frame();
     Console.WriteLine(scene.Texts());
     scene.PullOut(tag);
 }
-return 0;

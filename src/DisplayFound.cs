@@ -12,8 +12,8 @@ public class DisplayFound : MonoBehaviour {
         // val_R1 is "???" only while no resistor is plugged in.
         if (PlugScript.val_R1 != "???")
         {
-            // Vout looks like "Vo=1.234567"; the value after the prefix shows with three decimals.
-            Found.text = "Actual Value = " + float.Parse(PlugScript.Vout.Substring(3)).ToString("0.000") + "V";
+            // voutFind holds the value that Vout shows after its "Vo=" prefix.
+            Found.text = "Actual Value = " + PlugScript.voutFind.ToString("0.000") + "V";
         }
         else
         {
