@@ -149,6 +149,7 @@ public class LabScene
     public void Frame()
     {
         Send("Update");
+        Send("LateUpdate");
     }
 
     /// <summary>The hand grabs the resistor and brings it into the board.</summary>

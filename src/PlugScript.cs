@@ -56,6 +56,7 @@ public class PlugScript : MonoBehaviour
     public static bool activate; //if a resistor in the tray
     [HideInInspector]
     public static bool reset; // When voltage balance activated
+    private static bool resetSeen; // reset was seen in this frame's Update
 
     void Start()
     {
@@ -88,15 +89,27 @@ public class PlugScript : MonoBehaviour
             // reset forces the plugged resistor out; it is cleared at the end of the same frame.
             if (reset)
             {
+                resistorIn = false;
+                GrabGestion.gameObject.GetComponent<Rigidbody>().useGravity = true;
                 ResistorExit();
             }
         }
 
         if (reset)
         {
-            reset = !reset;
+            resetSeen = true;
         }
 
+    }
+
+    void LateUpdate()
+    {
+        // Cleared once every PlugScript has run its Update with it.
+        if (resetSeen)
+        {
+            resetSeen = false;
+            reset = !reset;
+        }
     }
 
     void OnTriggerEnter(Collider other) //When enter in colider, add component to the resistor for emulate a joint

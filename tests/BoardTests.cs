@@ -85,6 +85,29 @@ public class BoardTests : LabTest
         Assert.Equal("???", PlugScript.Vout);
         Assert.Null(Get<ConfigurableJoint>("resistance2"));
         Assert.Equal(new[] { Color.white, Color.white, Color.black }, Bands("R1"));
+        Assert.True(Get<Rigidbody>("resistance2").useGravity);
+
+        scene.PlugIn("resistance4");
+        Assert.Equal("1500", PlugScript.val_R1);
+    }
+
+    [Fact]
+    public void ResetEjectsTheResistorOfEveryBoard()
+    {
+        LabScene second = new LabScene();
+        scene.PlugIn("resistance1");
+        second.PlugIn("resistance2");
+        PlugScript.reset = true;
+        // The engine runs every Update of the frame, then every LateUpdate.
+        scene.Send("Update");
+        second.Send("Update");
+        scene.Send("LateUpdate");
+        second.Send("LateUpdate");
+        second.Unload();
+
+        Assert.Null(Get<ConfigurableJoint>("resistance1"));
+        Assert.Null(Get<ConfigurableJoint>("resistance2"));
+        Assert.False(PlugScript.reset);
     }
 
     [Fact]
