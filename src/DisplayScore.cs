@@ -68,7 +68,7 @@ public class DisplayScore : MonoBehaviour
                     AudioFeedback.clip = ClipFeedback[1];
                     AudioFeedback.Play();
                 }
-                else if (playerScore < 80 && playerScore > 70 && isSuperior == true)
+                else if (playerScore <= 80 && playerScore > 70 && isSuperior == true)
                 {
                     Material.mainTexture = Instruction_Texture[3];
                     AudioFeedback.clip = ClipFeedback[2];
@@ -86,10 +86,8 @@ public class DisplayScore : MonoBehaviour
                     AudioFeedback.clip = ClipFeedback[4];
                     AudioFeedback.Play();
                 }
-                // A separate if, not else-if, so it can override the result picked above; a score
-                // of exactly 80 with isSuperior true matches no branch and leaves the previous
-                // image.
-                if (playerScore < 70 && isSuperior == false)
+                // A separate if, not else-if, so it can override the result picked above.
+                if (playerScore <= 70 && isSuperior == false)
                 {
                     Material.mainTexture = Instruction_Texture[2];
                     AudioFeedback.clip = ClipFeedback[5];
