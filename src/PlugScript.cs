@@ -108,7 +108,7 @@ public class PlugScript : MonoBehaviour
         if (resetSeen)
         {
             resetSeen = false;
-            reset = !reset;
+            reset = false;
         }
     }
 
