@@ -316,7 +316,7 @@ public class PlugScript : MonoBehaviour
         // Fixed snap position relative to the parent, making the resistor sit in the board.
         GrabGestion.gameObject.transform.localPosition = new Vector3(-1.352f, -6.299f, 5.789f);
 
-        GrabGestion.gameObject.transform.localRotation = new Quaternion(0, 0, 0, 1);
+        GrabGestion.gameObject.transform.localRotation = Quaternion.identity;
         GrabGestion.gameObject.AddComponent<ConfigurableJoint>();
         GrabGestion.gameObject.GetComponent<ConfigurableJoint>().connectedBody = Joint;
 
