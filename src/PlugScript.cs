@@ -89,8 +89,6 @@ public class PlugScript : MonoBehaviour
             // reset forces the plugged resistor out; it is cleared at the end of the same frame.
             if (reset)
             {
-                resistorIn = false;
-                GrabGestion.gameObject.GetComponent<Rigidbody>().useGravity = true;
                 ResistorExit();
             }
         }
@@ -258,8 +256,6 @@ public class PlugScript : MonoBehaviour
         // through.
         if (GrabGestion != null && other.tag == GrabGestion.tag)
         {
-            resistorIn = false;
-            GrabGestion.gameObject.GetComponent<Rigidbody>().useGravity = true;
             ResistorExit();
             Audio.clip = Clip[1]; //Play the Sound set on 2
             Audio.Play();
@@ -268,6 +264,8 @@ public class PlugScript : MonoBehaviour
 
     private void ResistorExit() //Mostly reinitialize values
     {
+            resistorIn = false;
+            GrabGestion.gameObject.GetComponent<Rigidbody>().useGravity = true;
             affichWin.SetActive(false);
             affichLoose.SetActive(false);
 
